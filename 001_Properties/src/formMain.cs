@@ -429,9 +429,9 @@ namespace Lormenix.Life
 			formOptions f = new formOptions(LifeCtrl,timer);
 			if (f.ShowDialog() == DialogResult.OK)
 			{
-				string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Greatis\Life\";
+				string path = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Greatis", "Life");
 				System.IO.Directory.CreateDirectory(path);
-				XmlTextWriter xtw = new XmlTextWriter(path + @"App.xml", null);
+				XmlTextWriter xtw = new XmlTextWriter(System.IO.Path.Combine(path, "App.xml"), null);
 				xtw.Formatting = Formatting.Indented;
 				xtw.WriteStartDocument();
 				xtw.WriteComment(" Lormenix Life Application Setting ");
@@ -474,7 +474,7 @@ namespace Lormenix.Life
 					c.Font = new Font(c.Font.Name, c.Font.Size * 1.5f);
 			}
 			
-			string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + @"\Greatis\Life\App.xml";
+			string path = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Greatis", "Life", "App.xml");
 			if (System.IO.File.Exists(path))
 			{
 				int x,y;
