@@ -298,7 +298,7 @@ namespace Lormenix.Life
                 {
                     for (int b = Y - 1; b <= Y + 1; b++)
                     {
-                        if (a > 0 && b > 0 && a < fieldSize.Width - 1 && b < fieldSize.Height - 1)
+                        if (a >= 0 && b >= 0 && a < fieldSize.Width && b < fieldSize.Height)
                         {
                             if (((a != X) || (b != Y)) && ((cells[a, b].CurState == CellState.Survive)))
                                 Result++;
