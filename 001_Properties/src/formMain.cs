@@ -478,8 +478,8 @@ namespace Lormenix.Life
 			if (System.IO.File.Exists(path))
 			{
 				int x,y;
-				x = this.LifeCtrl.Size.Width;
-				y = this.LifeCtrl.Size.Height;
+				x = this.LifeCtrl.FieldSize.Width;
+				y = this.LifeCtrl.FieldSize.Height;
 				XmlTextReader xtr = new XmlTextReader(path);
 				xtr.DtdProcessing = DtdProcessing.Prohibit;
 				xtr.XmlResolver = null;

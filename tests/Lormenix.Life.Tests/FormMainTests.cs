@@ -59,6 +59,9 @@ namespace Lormenix.Life.Tests
             Ui.Raise(Life, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             foreach (int x in new[] { 2, c - 2, c + 1, c + 5, 2 * c + 1 })
                 Ui.Raise(Life, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, 1, 0));
+            // Off the field's left and top edges the mouse passes no cell.
+            foreach (var p in new[] { new Point(-2, c + 1), new Point(c + 1, -2) })
+                Ui.Raise(Life, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0));
             Ui.Raise(Life, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 3 * c + 1, 1, 0));
 
             for (int x = 0; x < 3; x++)

@@ -30,7 +30,10 @@ namespace Lormenix.Life.Tests
                 life.Fill();
                 life.NextGeneration();
                 life.Clear();
+                bool redrawn = false;
+                life.Invalidated += (sender, e) => redrawn = true;
                 life.SetCell(1, 2, CellState.Survive);
+                Assert.True(redrawn);
 
                 drawn.Clear();
                 using (var bitmap = new Bitmap(life.Width, life.Height))

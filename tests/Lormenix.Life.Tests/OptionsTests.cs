@@ -140,6 +140,11 @@ namespace Lormenix.Life.Tests
                 AssertChanged(next);
                 Assert.Equal(form.Size, next.Size);
             }
+
+            // A setting that App.xml lacks keeps its value.
+            File.WriteAllText(AppXml, "<Settings><CellSize>12</CellSize></Settings>");
+            using (var next = Ui.Open())
+                Assert.Equal(new Size(32, 32), Ui.Get<LifeControl>(next, "LifeCtrl").FieldSize);
         }
     }
 }

@@ -72,6 +72,7 @@ namespace Lormenix.Life
             {
                 cells[X, Y].NextState = State;
                 cells[X, Y].CurState = State;
+                Invalidate();
                 OnLifeChange(LifeEvent.Cell);
             }
         }
@@ -249,7 +250,7 @@ namespace Lormenix.Life
         {
             int tx = X / cellSize;
             int ty = Y / cellSize;
-            if (tx >= 0 && tx < fieldSize.Width && ty >= 0 && ty < fieldSize.Height)
+            if (X >= 0 && tx < fieldSize.Width && Y >= 0 && ty < fieldSize.Height)
             {
                 if (!CheckCell || oldCellX != tx || oldCellY != ty)
                 {
