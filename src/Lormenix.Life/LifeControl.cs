@@ -42,11 +42,7 @@ namespace Lormenix.Life
         private Color colorOvercrowding = Color.White;
         private Color colorSurvive = Color.Silver;
 
-        private DrawCellEventHandler DrawCellCustom;
-        private LifeChangeEventHandler DrawLifeChange;
-
         public LifeControl()
-            : base()
         {
             SuspendLayout();
             AutoScaleMode = AutoScaleMode.None;
@@ -174,12 +170,12 @@ namespace Lormenix.Life
             if ((cells[X, Y].NextState != cells[X, Y].CurState) || RedrawAll)
             {
                 int CX = X * cellSize;
-                int CY = Y * CellSize;
+                int CY = Y * cellSize;
                 Rectangle rect = new Rectangle(CX + 1, CY + 1, cellSize - 1, cellSize - 1);
 
                 if (cellShape == CellShape.CustomDraw)
                 {
-                    if (DrawCellCustom != null) DrawCellCustom(this, new DrawCellEventArgs(g, X, Y, rect));
+                    if (DrawCell != null) DrawCell(this, new DrawCellEventArgs(g, X, Y, rect));
                 }
                 else
                 {
@@ -239,7 +235,7 @@ namespace Lormenix.Life
 
         protected virtual void OnLifeChange(LifeEvent le)
         {
-            if (DrawLifeChange != null) DrawLifeChange(this, new LifeChangeEventArgs(le));
+            if (LifeChange != null) LifeChange(this, new LifeChangeEventArgs(le));
         }
 
         #endregion
@@ -265,7 +261,7 @@ namespace Lormenix.Life
                         cells[tx, ty].NextState = CellState.Dead;
                     }
                     cells[tx, ty].CurState = cells[tx, ty].NextState;
-                    Rectangle r = new Rectangle((X / cellSize) * CellSize, (Y / cellSize) * cellSize, cellSize, cellSize);
+                    Rectangle r = new Rectangle(tx * cellSize, ty * cellSize, cellSize, cellSize);
                     Invalidate(r);
                     OnLifeChange(LifeEvent.Cell);
                 }
@@ -436,7 +432,7 @@ namespace Lormenix.Life
             set { closed = value; }
         }
 
-        [Category("Life"), Description("Size of Life field in cells"), DefaultValue(typeof(Size), "16,16")]
+        [Category("Life"), Description("Size of Life field in cells"), DefaultValue(typeof(Size), defFieldSizeStr)]
         public Size FieldSize
         {
             get { return fieldSize; }
@@ -454,7 +450,7 @@ namespace Lormenix.Life
             }
         }
 
-        [Category("Life"), Description("Size of Life cell"), DefaultValue(16)]
+        [Category("Life"), Description("Size of Life cell"), DefaultValue(defCellSize)]
         public int CellSize
         {
             get { return cellSize; }
@@ -545,58 +541,10 @@ namespace Lormenix.Life
         #region Events
 
         [Category("Life"), Description("Event for custom cell drawing.")]
-        public event DrawCellEventHandler DrawCell
-        {
-            add
-            {
-                DrawCellEventHandler dcv;
-                DrawCellEventHandler dcv2;
-                do
-                {
-                    dcv = DrawCellCustom;
-                    DrawCellEventHandler dre = (DrawCellEventHandler)Delegate.Combine(dcv, value);
-                    dcv2 = (DrawCellEventHandler)System.Threading.Interlocked.CompareExchange(ref DrawCellCustom, dre, dcv);
-                } while (dcv != dcv2);
-            }
-            remove
-            {
-                DrawCellEventHandler dcv;
-                DrawCellEventHandler dcv2;
-                do
-                {
-                    dcv = DrawCellCustom;
-                    DrawCellEventHandler dre = (DrawCellEventHandler)Delegate.Remove(dcv, value);
-                    dcv2 = (DrawCellEventHandler)System.Threading.Interlocked.CompareExchange(ref DrawCellCustom, dre, dcv);
-                } while (dcv != dcv2);
-            }
-        }
+        public event DrawCellEventHandler DrawCell;
 
         [Category("Life"), Description("Fires when Life's field is changed.")]
-        public event LifeChangeEventHandler LifeChange
-        {
-            add
-            {
-                LifeChangeEventHandler dcv;
-                LifeChangeEventHandler dcv2;
-                do
-                {
-                    dcv = DrawLifeChange;
-                    LifeChangeEventHandler dre = (LifeChangeEventHandler)Delegate.Combine(dcv, value);
-                    dcv2 = (LifeChangeEventHandler)System.Threading.Interlocked.CompareExchange(ref DrawLifeChange, dre, dcv);
-                } while (dcv != dcv2);
-            }
-            remove
-            {
-                LifeChangeEventHandler dcv;
-                LifeChangeEventHandler dcv2;
-                do
-                {
-                    dcv = DrawLifeChange;
-                    LifeChangeEventHandler dre = (LifeChangeEventHandler)Delegate.Remove(dcv, value);
-                    dcv2 = (LifeChangeEventHandler)System.Threading.Interlocked.CompareExchange(ref DrawLifeChange, dre, dcv);
-                } while (dcv != dcv2);
-            }
-        }
+        public event LifeChangeEventHandler LifeChange;
 
         #endregion
 
