@@ -21,7 +21,7 @@ namespace Lormenix.Life
             LifeCtrl = lifeCtrl;
             LifeTimer = lifeTimer;
 
-            trackBarFillDensity.Value = (int)LifeCtrl.FillDensity / 10;
+            trackBarFillDensity.Value = LifeCtrl.FillDensity / 10;
             switch (LifeCtrl.RandomLife)
             {
                 case 0:

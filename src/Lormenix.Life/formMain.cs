@@ -94,7 +94,7 @@ namespace Lormenix.Life
 			this.buttonStart.Tag = "";
 			this.buttonStart.Text = "start";
 			this.buttonStart.UseVisualStyleBackColor = true;
-			this.buttonStart.Click += new System.EventHandler(this.buttonPlay_Click);
+			this.buttonStart.Click += new System.EventHandler(this.buttonStart_Click);
 			// 
 			// buttonNext
 			// 
@@ -321,7 +321,7 @@ namespace Lormenix.Life
 		public formMain()
 		{
 			InitializeComponent();
-			DefSize = new System.Drawing.Size(this.Size.Width,this.Size.Height);
+			DefSize = this.Size;
 		}
 
 		private void buttonClear_Click(object sender, System.EventArgs e)
@@ -354,7 +354,7 @@ namespace Lormenix.Life
 			LifeCtrl.NextGeneration();
 		}
 
-		private void buttonPlay_Click(object sender, System.EventArgs e)
+		private void buttonStart_Click(object sender, System.EventArgs e)
 		{
 			if(timer.Enabled)
 				buttonStart.Text = "start";
@@ -409,7 +409,7 @@ namespace Lormenix.Life
 				LifeCtrl.Location = new Point(0, y);
 
 				Size DSize = new Size(DefSize.Width+panelLife.ClientSize.Width-DefLifeSize, DefSize.Height+panelLife.ClientSize.Height-DefLifeSize);
-				this.Size = new Size(DSize.Width, DSize.Height);
+				this.Size = DSize;
 				if (!Size.Equals(DSize))
 				{
 					x = 0;
@@ -470,7 +470,7 @@ namespace Lormenix.Life
 			this.Font = SystemFonts.MessageBoxFont;
 			foreach (Control c in this.Controls)
 			{
-				if (c as Button != null)
+				if (c is Button)
 					c.Font = new Font(c.Font.Name, c.Font.Size * 1.5f);
 			}
 			
